@@ -1,0 +1,12 @@
+using System;
+using System.IO;
+using System.Reflection;
+
+namespace EdiAgentRESTConnector
+{
+    public static class Globals
+    { 
+        public static String rn = "\r\n";
+        public static string AppDir = System.IO.Path.GetDirectoryName(System.Reflection.Assembly.GetExecutingAssembly().GetName().CodeBase);
+    }
+}
