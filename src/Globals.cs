@@ -7,6 +7,6 @@ namespace EdiAgentRESTConnector
     public static class Globals
     { 
         public static String rn = "\r\n";
-        public static string AppDir = System.IO.Path.GetDirectoryName(System.Reflection.Assembly.GetExecutingAssembly().GetName().CodeBase);
+        public static string AppDir = System.IO.Path.GetDirectoryName(new Uri(System.Reflection.Assembly.GetExecutingAssembly().GetName().CodeBase).LocalPath);
     }
 }
