@@ -1,0 +1,64 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using EdiAgentRESTConnector;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace EdiAgentRESTConnector.Tests
+{
+    /// <summary>Drives the program's windows as a user would: files beside the exe, the forms' own controls.</summary>
+    static class Ui
+    {
+        public static string NewFolder()
+        {
+            var dir = Path.Combine(Path.GetTempPath(), "ediagent-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(dir);
+            return dir;
+        }
+
+        public static void WriteAuthConfig(params string[] lines)
+        {
+            File.WriteAllLines(Path.Combine(Globals.AppDir, "AuthConfig.edi"), lines);
+        }
+
+        public static T Find<T>(Control owner, string name) where T : Control
+        {
+            return (T)owner.Controls.Find(name, true).Single();
+        }
+
+        /// <summary>Runs the action, closing each message box it shows; returns their captions.</summary>
+        public static List<string> ClosingMessageBoxes(Action action)
+        {
+            var captions = new List<string>();
+            using (var timer = new Timer { Interval = 100 })
+            {
+                timer.Tick += (s, e) =>
+                {
+                    foreach (var box in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
+                    {
+                        captions.Add(box.Text);
+                        box.Close();
+                    }
+                };
+                timer.Start();
+                action();
+            }
+            return captions;
+        }
+
+        public static void PumpUntil(Func<bool> done)
+        {
+            var end = DateTime.Now.AddSeconds(20);
+            while (!done() && DateTime.Now < end)
+            {
+                Application.DoEvents();
+                System.Threading.Thread.Sleep(20);
+            }
+            Assert.True(done());
+        }
+    }
+}
