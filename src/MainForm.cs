@@ -286,6 +286,7 @@ namespace EdiAgentRESTConnector
                 {
                     Stream responseStream = httpResponse.GetResponseStream();
                     String response = new StreamReader(responseStream).ReadToEnd();
+                    httpResponse.Close();
                     var _AddMessage = new AddMessageDelegate(changeCheckStatus);
                     Invoke(_AddMessage, new object[] { "Сервер доступен" });
                 }
@@ -353,6 +354,7 @@ namespace EdiAgentRESTConnector
                 {
                     Stream responseStream = httpResponse.GetResponseStream();
                     response = new StreamReader(responseStream).ReadToEnd();
+                    httpResponse.Close();
                     
                     bool backupIsPossible = false;
                     if (!Directory.Exists(Properties.Settings.Default.BackupDir))
@@ -479,6 +481,7 @@ namespace EdiAgentRESTConnector
             }
             var stream = httpResponse.GetResponseStream();
             String response = new StreamReader(stream).ReadToEnd();
+            httpResponse.Close();
             // The comparison has no trailing period, unlike the send path's literal, so each path
             // matches only its own exact server text.
             if (response.Equals("Ошибка авторизации"))
@@ -539,6 +542,7 @@ namespace EdiAgentRESTConnector
                 httpResponse = (HttpWebResponse)httpRequest.GetResponse();
                 stream = httpResponse.GetResponseStream();
                 response = new StreamReader(stream).ReadToEnd();
+                httpResponse.Close();
                 File.WriteAllText(targetPath, response);
                 DownloadLogTextBox.AppendText("Файл " + uid + ".xml успешно сохранён." + rn);
                 if (needAcceptDocument)
@@ -549,6 +553,7 @@ namespace EdiAgentRESTConnector
                     httpResponse = (HttpWebResponse)httpRequest.GetResponse();
                     stream = httpResponse.GetResponseStream();
                     response = new StreamReader(stream).ReadToEnd();
+                    httpResponse.Close();
                     DownloadLogTextBox.AppendText("Файл " + uid + ".xml: " + response + rn);
                 }
             }
