@@ -69,6 +69,7 @@ namespace DocsProviderStub
             var authorized = request.HttpMethod == "POST" && request.Headers["gln"] == gln
                 && request.Headers["uname"] == uname && request.Headers["passwd"] == passwdMd5;
             var uid = request.Headers["uid"];
+            var document = Path.Combine(outgoing, uid + ".xml");
             string answer;
             switch (request.Url.AbsolutePath)
             {
@@ -80,17 +81,18 @@ namespace DocsProviderStub
                     break;
                 case "/document/get_headers":
                     if (!authorized) { answer = "Ошибка авторизации"; break; }
+                    // The uid is the name less ".xml", cut by hand: under MONO_IOMAP Path.GetFileName splits at a backslash.
                     answer = new XElement("documents", Directory.GetFiles(outgoing, "*.xml").Select(f =>
-                        new XElement("document", new XAttribute("uid", Path.GetFileNameWithoutExtension(f))))).ToString();
+                        new XElement("document", new XAttribute("uid", f.Substring(outgoing.Length + 1, f.Length - outgoing.Length - 5))))).ToString();
                     break;
                 case "/document/get_doc":
                     if (!authorized) { answer = "Ошибка авторизации"; break; }
-                    answer = File.Exists(Path.Combine(outgoing, uid + ".xml")) ? File.ReadAllText(Path.Combine(outgoing, uid + ".xml")) : "Документ не найден.";
+                    answer = File.Exists(document) ? File.ReadAllText(document) : "Документ не найден.";
                     break;
                 case "/document/accept_doc":
                     if (!authorized) { answer = "Ошибка авторизации"; break; }
-                    if (!File.Exists(Path.Combine(outgoing, uid + ".xml"))) { answer = "Документ не найден."; break; }
-                    File.Move(Path.Combine(outgoing, uid + ".xml"), Path.Combine(taken, uid + ".xml"));
+                    if (!File.Exists(document)) { answer = "Документ не найден."; break; }
+                    File.Move(document, Path.Combine(taken, uid + ".xml"));
                     answer = request.Headers["accept_doc"] == "1" ? "Документ подтверждён." : "Документ отклонён: " + request.Headers["reason"];
                     break;
                 default:
@@ -100,6 +102,7 @@ namespace DocsProviderStub
             }
             var body = Encoding.UTF8.GetBytes(answer);
             context.Response.ContentType = "text/xml; charset=utf-8";
+            context.Response.ContentLength64 = body.Length;
             context.Response.OutputStream.Write(body, 0, body.Length);
             context.Response.Close();
         }

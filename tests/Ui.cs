@@ -25,6 +25,16 @@ namespace EdiAgentRESTConnector.Tests
             File.WriteAllLines(Path.Combine(Globals.AppDir, "AuthConfig.edi"), lines);
         }
 
+        /// <summary>Writes AuthConfig.edi for the stand-in's account, with Outbox, Backup and Inbox under dir, and opens the main window.</summary>
+        public static MainForm OpenMainForm(string dir, string password = "secret", string useTimer = "False", string encoding = "1")
+        {
+            WriteAuthConfig(Provider.Gln, Provider.User, password, "False", Path.Combine(dir, "Outbox"), Path.Combine(dir, "Backup"),
+                            "2", useTimer, encoding, Path.Combine(dir, "Inbox"));
+            var form = new MainForm();
+            form.Show();
+            return form;
+        }
+
         public static T Find<T>(Control owner, string name) where T : Control
         {
             return (T)owner.Controls.Find(name, true).Single();

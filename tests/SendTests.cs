@@ -1,0 +1,124 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Text;
+using System.Windows.Forms;
+using Xunit;
+
+namespace EdiAgentRESTConnector.Tests
+{
+    public class SendTests
+    {
+        private static string Send(MainForm form)
+        {
+            form.сheckServer();
+            Ui.Find<Button>(form, "Start").PerformClick();
+            return WaitForEnd(form);
+        }
+
+        private static string WaitForEnd(MainForm form)
+        {
+            var text = Ui.Find<TextBox>(form, "MainTextBox");
+            Ui.PumpUntil(() => text.Text.Contains("Конец выгрузки") || text.Text.Contains("Файлов для отправки: 0"));
+            return text.Text;
+        }
+
+        private static string[] Received(Provider provider)
+        {
+            return Directory.GetFiles(Path.Combine(provider.Data, "received")).Select(File.ReadAllText).OrderBy(s => s).ToArray();
+        }
+
+        [Fact]
+        public void SendsMatchingFilesAndMovesThemToBackup()
+        {
+            using (var provider = new Provider())
+            {
+                var dir = Ui.NewFolder();
+                Directory.CreateDirectory(Path.Combine(dir, "Outbox"));
+                Directory.CreateDirectory(Path.Combine(dir, "Backup"));
+                File.WriteAllText(Path.Combine(dir, "Outbox", "a.xml"), "<a>заказ</a>");
+                File.WriteAllText(Path.Combine(dir, "Outbox", "b.xml"), "<b/>");
+                File.WriteAllText(Path.Combine(dir, "Outbox", "c.txt"), "not sent");
+                File.WriteAllText(Path.Combine(dir, "Backup", "a.xml"), "earlier");
+                using (var form = Ui.OpenMainForm(dir))
+                {
+                    Send(form);
+                    Assert.Equal(new[] { "<a>заказ</a>", "<b/>" }, Received(provider));
+                    Assert.Equal(new[] { "c.txt" }, Directory.GetFiles(Path.Combine(dir, "Outbox")).Select(Path.GetFileName));
+                    Assert.Equal("<b/>", File.ReadAllText(Path.Combine(dir, "Backup", "b.xml")));
+                    Assert.Equal("earlier", File.ReadAllText(Path.Combine(dir, "Backup", "a.xml")));
+                    var renamed = Directory.GetFiles(Path.Combine(dir, "Backup"), "a_*.xml").Single();
+                    Assert.Matches(@"a_\d{17}\.xml$", renamed);
+                    Assert.True(Ui.Find<Button>(form, "Start").Enabled);
+                }
+            }
+        }
+
+        [Fact]
+        public void TimerIsArmedWithThePeriodAndRunsTheSend()
+        {
+            using (var provider = new Provider())
+            {
+                var dir = Ui.NewFolder();
+                Directory.CreateDirectory(Path.Combine(dir, "Outbox"));
+                File.WriteAllText(Path.Combine(dir, "Outbox", "a.xml"), "<a/>");
+                using (var form = Ui.OpenMainForm(dir, useTimer: "True"))
+                {
+                    var timer = (Timer)typeof(MainForm).GetField("sendTimer", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+                    Assert.True(timer.Enabled);
+                    Assert.Equal(2 * 60000, timer.Interval);
+                    typeof(Timer).GetMethod("OnTick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(timer, new object[] { EventArgs.Empty });
+                    WaitForEnd(form);
+                    Assert.Equal(new[] { "<a/>" }, Received(provider));
+                    Assert.True(File.Exists(Path.Combine(dir, "Backup", "a.xml")));
+                }
+            }
+        }
+
+        [Fact]
+        public void Windows1251FileIsSentAsUtf8()
+        {
+            using (var provider = new Provider())
+            {
+                var dir = Ui.NewFolder();
+                Directory.CreateDirectory(Path.Combine(dir, "Outbox"));
+                File.WriteAllBytes(Path.Combine(dir, "Outbox", "a.xml"), Encoding.GetEncoding("windows-1251").GetBytes("<a>накладная</a>"));
+                using (var form = Ui.OpenMainForm(dir, encoding: "2"))
+                {
+                    Send(form);
+                    var sent = File.ReadAllBytes(Directory.GetFiles(Path.Combine(provider.Data, "received")).Single());
+                    Assert.Equal(Encoding.UTF8.GetBytes("<a>накладная</a>"), sent);
+                }
+            }
+        }
+
+        [Fact]
+        public void FilesStayOnWrongCredentialsMissingFolderOrNoMatch()
+        {
+            using (var provider = new Provider())
+            {
+                var dir = Ui.NewFolder();
+                Directory.CreateDirectory(Path.Combine(dir, "Outbox"));
+                File.WriteAllText(Path.Combine(dir, "Outbox", "a.xml"), "<a/>");
+                using (var form = Ui.OpenMainForm(dir, password: "wrong"))
+                {
+                    Assert.Contains("Ошибка авторизации.", Send(form));
+                    Assert.True(File.Exists(Path.Combine(dir, "Outbox", "a.xml")));
+                    Assert.Empty(Received(provider));
+                }
+
+                File.Delete(Path.Combine(dir, "Outbox", "a.xml"));
+                using (var form = Ui.OpenMainForm(dir))
+                    Assert.Contains("Файлов для отправки: 0", Send(form));
+
+                using (var form = Ui.OpenMainForm(Ui.NewFolder()))
+                {
+                    form.сheckServer();
+                    Assert.Equal(new[] { "Ошибка!" }, Ui.ClosingMessageBoxes(Ui.Find<Button>(form, "Start").PerformClick));
+                    Assert.True(Ui.Find<Button>(form, "Start").Enabled);
+                }
+            }
+        }
+    }
+}
