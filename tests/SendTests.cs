@@ -20,7 +20,8 @@ namespace EdiAgentRESTConnector.Tests
         private static string WaitForEnd(MainForm form)
         {
             var text = Ui.Find<TextBox>(form, "MainTextBox");
-            Ui.PumpUntil(() => text.Text.Contains("Конец выгрузки") || text.Text.Contains("Файлов для отправки: 0"));
+            var start = Ui.Find<Button>(form, "Start");
+            Ui.PumpUntil(() => start.Enabled && (text.Text.Contains("Конец выгрузки") || text.Text.Contains("Файлов для отправки: 0")));
             return text.Text;
         }
 
@@ -50,7 +51,6 @@ namespace EdiAgentRESTConnector.Tests
                     Assert.Equal("earlier", File.ReadAllText(Path.Combine(dir, "Backup", "a.xml")));
                     var renamed = Directory.GetFiles(Path.Combine(dir, "Backup"), "a_*.xml").Single();
                     Assert.Matches(@"a_\d{17}\.xml$", renamed);
-                    Assert.True(Ui.Find<Button>(form, "Start").Enabled);
                 }
             }
         }

@@ -25,10 +25,10 @@ namespace EdiAgentRESTConnector.Tests
             Logger.initializeLogFile();
             var logLength = File.ReadAllText(Logger.getLogFilePath()).Length;
             using (var form = new MainForm())
-            {
                 Assert.Equal(new[] { "Ошибка!" }, Ui.ClosingMessageBoxes(form.Show));
-                Assert.Contains("Файл конфигурации загружен с ошибкой", File.ReadAllText(Logger.getLogFilePath()).Substring(logLength));
-            }
+            // The failed load calls Application.Exit, whose quit message would end the next message box: take it here.
+            Application.DoEvents();
+            Assert.Contains("Файл конфигурации загружен с ошибкой", File.ReadAllText(Logger.getLogFilePath()).Substring(logLength));
         }
     }
 }

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Threading;
 using System.Windows.Forms;
 using EdiAgentRESTConnector;
 using Xunit;
@@ -44,7 +45,7 @@ namespace EdiAgentRESTConnector.Tests
         public static List<string> ClosingMessageBoxes(Action action)
         {
             var captions = new List<string>();
-            using (var timer = new Timer { Interval = 100 })
+            using (var timer = new System.Windows.Forms.Timer { Interval = 100 })
             {
                 timer.Tick += (s, e) =>
                 {
@@ -66,7 +67,7 @@ namespace EdiAgentRESTConnector.Tests
             while (!done() && DateTime.Now < end)
             {
                 Application.DoEvents();
-                System.Threading.Thread.Sleep(20);
+                Thread.Sleep(20);
             }
             Assert.True(done());
         }
