@@ -25,6 +25,13 @@ namespace EdiAgentRESTConnector.Tests
             return text.Text;
         }
 
+        private static string NewOutbox()
+        {
+            var dir = Ui.NewFolder();
+            Directory.CreateDirectory(Path.Combine(dir, "Outbox"));
+            return dir;
+        }
+
         private static string[] Received(Provider provider)
         {
             return Directory.GetFiles(Path.Combine(provider.Data, "received")).Select(File.ReadAllText).OrderBy(s => s).ToArray();
@@ -35,8 +42,7 @@ namespace EdiAgentRESTConnector.Tests
         {
             using (var provider = new Provider())
             {
-                var dir = Ui.NewFolder();
-                Directory.CreateDirectory(Path.Combine(dir, "Outbox"));
+                var dir = NewOutbox();
                 Directory.CreateDirectory(Path.Combine(dir, "Backup"));
                 File.WriteAllText(Path.Combine(dir, "Outbox", "a.xml"), "<a>заказ</a>");
                 File.WriteAllText(Path.Combine(dir, "Outbox", "b.xml"), "<b/>");
@@ -60,8 +66,7 @@ namespace EdiAgentRESTConnector.Tests
         {
             using (var provider = new Provider())
             {
-                var dir = Ui.NewFolder();
-                Directory.CreateDirectory(Path.Combine(dir, "Outbox"));
+                var dir = NewOutbox();
                 File.WriteAllText(Path.Combine(dir, "Outbox", "a.xml"), "<a/>");
                 using (var form = Ui.OpenMainForm(dir, useTimer: "True"))
                 {
@@ -81,8 +86,7 @@ namespace EdiAgentRESTConnector.Tests
         {
             using (var provider = new Provider())
             {
-                var dir = Ui.NewFolder();
-                Directory.CreateDirectory(Path.Combine(dir, "Outbox"));
+                var dir = NewOutbox();
                 File.WriteAllBytes(Path.Combine(dir, "Outbox", "a.xml"), Encoding.GetEncoding("windows-1251").GetBytes("<a>накладная</a>"));
                 using (var form = Ui.OpenMainForm(dir, encoding: "2"))
                 {
@@ -98,8 +102,7 @@ namespace EdiAgentRESTConnector.Tests
         {
             using (var provider = new Provider())
             {
-                var dir = Ui.NewFolder();
-                Directory.CreateDirectory(Path.Combine(dir, "Outbox"));
+                var dir = NewOutbox();
                 File.WriteAllText(Path.Combine(dir, "Outbox", "a.xml"), "<a/>");
                 using (var form = Ui.OpenMainForm(dir, password: "wrong"))
                 {
