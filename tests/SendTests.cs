@@ -70,7 +70,7 @@ namespace EdiAgentRESTConnector.Tests
                 File.WriteAllText(Path.Combine(dir, "Outbox", "a.xml"), "<a/>");
                 using (var form = Ui.OpenMainForm(dir, useTimer: "True"))
                 {
-                    var timer = (Timer)typeof(MainForm).GetField("sendTimer", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+                    var timer = Ui.SendTimer(form);
                     Assert.True(timer.Enabled);
                     Assert.Equal(2 * 60000, timer.Interval);
                     typeof(Timer).GetMethod("OnTick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(timer, new object[] { EventArgs.Empty });

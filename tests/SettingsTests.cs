@@ -1,7 +1,6 @@
 using System;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
 
@@ -51,7 +50,7 @@ namespace EdiAgentRESTConnector.Tests
 
                     Assert.Equal(new[] { "Информация" }, Ui.ClosingMessageBoxes(Ui.Find<Button>(window, "SaveSettings").PerformClick));
                     Assert.Equal("Загружены настройки для: 4600000000002, other", Ui.Find<Label>(form, "SettingsLabel").Text);
-                    var timer = (Timer)typeof(MainForm).GetField("sendTimer", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+                    var timer = Ui.SendTimer(form);
                     Assert.True(timer.Enabled);
                     Assert.Equal(7 * 60000, timer.Interval);
 

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using EdiAgentRESTConnector;
@@ -34,6 +35,12 @@ namespace EdiAgentRESTConnector.Tests
             var form = new MainForm();
             form.Show();
             return form;
+        }
+
+        /// <summary>The main window's send timer, which the program arms from the settings.</summary>
+        public static System.Windows.Forms.Timer SendTimer(MainForm form)
+        {
+            return (System.Windows.Forms.Timer)typeof(MainForm).GetField("sendTimer", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
         }
 
         public static T Find<T>(Control owner, string name) where T : Control
