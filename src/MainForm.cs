@@ -114,6 +114,9 @@ namespace EdiAgentRESTConnector
 
         private void Start_Click(object sender, EventArgs e)
         {
+            // A tick or a click that comes while the workers of a run are still sending is
+            // skipped, so that no file is sent twice.
+            if (threadsCounter < docsCount) return;
             Start.Enabled = false;
             var sourceDir = Properties.Settings.Default.FilesDir;
             if (!Directory.Exists(sourceDir))
@@ -136,13 +139,12 @@ namespace EdiAgentRESTConnector
             XmlNodeList nodeList = xmlDoc.GetElementsByTagName("classificator");
             MainTextBox.AppendText("Отправка началась. Пожалуйста, не закрывайте программу до её завершения." + rn);
             MainTextBox.AppendText("Начало выгрузки: " + DateTime.Now + rn + rn);
-            // Both counters are reset before any worker starts. A run begun while threads from an
-            // earlier run are still working lets those threads increment the new counter, so the
-            // end message can appear early.
+            // Both counters are reset before any worker starts.
             docsCount = 0; threadsCounter = 0;
-            // Files are counted in a first pass so the workers know the total. Each pattern is
-            // applied again in the second pass, so a file that appears or vanishes between the
-            // passes makes the total disagree with the number of threads started.
+            // Files are counted in a first pass to tell whether there is anything to send. The
+            // second pass counts again the threads that it starts, as a file may appear, vanish or
+            // be locked in between. No worker counts its end before this handler returns, since
+            // each one first waits on Invoke.
             foreach (XmlNode node in nodeList)
             {
                 // GetFiles treats the element text as a search pattern. A file that matches two
@@ -163,6 +165,7 @@ namespace EdiAgentRESTConnector
             }
             else
             {
+                docsCount = 0;
                 foreach (XmlNode node in nodeList)
                 {
                     var fileNames = Directory.GetFiles(sourceDir, node.InnerText);
@@ -173,18 +176,18 @@ namespace EdiAgentRESTConnector
                         // retried in this run.
                         if (File.Exists(file) && !isFileLocked(new FileInfo(file)))
                         {
+                            docsCount += 1;
                             var sendthread = new Thread(sendXml) { IsBackground = true };
                             sendthread.Start(file);
                         }
                         else
                         {
-                            // GetFiles already returns full paths, so sourceDir is prefixed a
-                            // second time in this message.
-                            MainTextBox.AppendText("Файл " + sourceDir + file + " не существует или недоступен" + rn + rn);
-                            Logger.logMessage("Файл " + sourceDir + file + " не существует или недоступен");
+                            MainTextBox.AppendText("Файл " + file + " не существует или недоступен" + rn + rn);
+                            Logger.logMessage("Файл " + file + " не существует или недоступен");
                         }
                     }
                 }
+                if (docsCount == 0) Start.Enabled = true;
             }
         }
 
@@ -198,12 +201,13 @@ namespace EdiAgentRESTConnector
                 // worker reads it.
                 stream = file.Open(FileMode.Open, FileAccess.Read, FileShare.None);
             }
-            catch (IOException)
+            catch (Exception)
             {
                 //the file is unavailable because it is:
                 //still being written to
                 //or being processed by another thread
                 //or does not exist (has already been processed)
+                //or may not be opened for lack of rights
                 return true;
             }
             finally
@@ -328,9 +332,8 @@ namespace EdiAgentRESTConnector
         private volatile int threadsCounter = 0;
         private volatile int docsCount = 0;
         /// <summary>
-        /// Runs on a worker thread, so every UI update goes through Invoke. Exceptions from reading
-        /// the file or opening the request stream fall outside the try block and end the thread
-        /// without the counter being incremented.
+        /// Runs on a worker thread, so every UI update goes through Invoke. A failure to read the
+        /// file or to reach the server is reported as the send's result, and the thread is counted.
         /// </summary>
         public void sendXml(object data)
         {
@@ -339,16 +342,16 @@ namespace EdiAgentRESTConnector
             AddMessageDelegate _AddMessage = addMainText;
             Invoke(_AddMessage, new object[] { "Начинается отправка: " + filename + " ... " + rn + rn });
 
-            String doc = File.ReadAllText(filename, EncodingHelper.getEncoding());
-            byte[] data_ = EncodingHelper.getEncodedBytes(doc);
-            var httpRequest = NetworkUtils.getDocumentsRequest(data_.Length);
-
-            var stReqest = httpRequest.GetRequestStream();
-            stReqest.Write(data_, 0, data_.Length);
-            stReqest.Close();
             string response;
             try
             {
+                String doc = File.ReadAllText(filename, EncodingHelper.getEncoding());
+                byte[] data_ = EncodingHelper.getEncodedBytes(doc);
+                var httpRequest = NetworkUtils.getDocumentsRequest(data_.Length);
+
+                var stReqest = httpRequest.GetRequestStream();
+                stReqest.Write(data_, 0, data_.Length);
+                stReqest.Close();
                 HttpWebResponse httpResponse = (HttpWebResponse)httpRequest.GetResponse();
                 if (httpResponse.StatusCode == HttpStatusCode.OK)
                 {
@@ -418,11 +421,8 @@ namespace EdiAgentRESTConnector
 
             //Блокировка кнопки
             var lockButton = false;
-            // Completion is detected by counting finished threads up to docsCount, which counts
-            // every file matching a pattern, locked ones included. If any file was skipped as
-            // locked or missing, the count never reaches docsCount, so this block never runs and
-            // Start stays disabled until the reachability check or the send timer enables it
-            // again.
+            // Completion is detected by counting finished threads up to docsCount, the number of
+            // threads that Start_Click started.
             if (Interlocked.Increment(ref threadsCounter) == docsCount)
             {
                 lockButton = true;

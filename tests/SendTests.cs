@@ -98,6 +98,29 @@ namespace EdiAgentRESTConnector.Tests
         }
 
         [Fact]
+        public void RunEndsWhenAFileIsLockedOrTheServerIsGone()
+        {
+            var provider = new Provider();
+            var dir = NewOutbox();
+            File.WriteAllText(Path.Combine(dir, "Outbox", "a.xml"), "<a/>");
+            File.WriteAllText(Path.Combine(dir, "Outbox", "b.xml"), "<b/>");
+            using (var form = Ui.OpenMainForm(dir))
+            using (File.Open(Path.Combine(dir, "Outbox", "b.xml"), FileMode.Open, FileAccess.Read, FileShare.None))
+            {
+                Assert.Contains("b.xml не существует или недоступен", Send(form));
+                Assert.Equal(new[] { "<a/>" }, Received(provider));
+            }
+            using (var form = Ui.OpenMainForm(dir))
+            {
+                form.сheckServer();
+                provider.Dispose();
+                Ui.Find<Button>(form, "Start").PerformClick();
+                Assert.Contains("Ошибка при отправке", WaitForEnd(form));
+                Assert.True(File.Exists(Path.Combine(dir, "Outbox", "b.xml")));
+            }
+        }
+
+        [Fact]
         public void FilesStayOnWrongCredentialsMissingFolderOrNoMatch()
         {
             using (var provider = new Provider())
