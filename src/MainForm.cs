@@ -296,6 +296,7 @@ namespace EdiAgentRESTConnector
                 }
                 else
                 {
+                    httpResponse.Close();
                     var _AddMessage = new AddMessageDelegate(changeCheckStatus);
                     Invoke(_AddMessage, new object[] { "Сервер недоступен" });
                 }
@@ -406,6 +407,7 @@ namespace EdiAgentRESTConnector
                 }
                 else
                 {
+                    httpResponse.Close();
                     response = "Что-то пошло не так... Сервер ответил не ОК.";
                 }
             }
