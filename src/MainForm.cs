@@ -494,11 +494,9 @@ namespace EdiAgentRESTConnector
             }
             var doc = new XmlDocument();
             doc.XmlResolver = null;
-            // LoadXml sits outside the try, so a reply that is not XML throws out of the handler
-            // and leaves the download button disabled.
-            doc.LoadXml(response);
             try
             {
+                doc.LoadXml(response);
                 foreach (XmlNode nod in doc.DocumentElement.ChildNodes)
                 {
                     uids.Add(nod.Attributes["uid"].InnerText);
@@ -538,25 +536,32 @@ namespace EdiAgentRESTConnector
                     DownloadLogTextBox.AppendText("Файл " + uid + ".xml: недопустимое имя файла, пропущен." + rn);
                     continue;
                 }
-                httpRequest = NetworkUtils.getDocumentRequest(uid);
-                // The requests here have no try block, so one failing download stops the rest and
-                // leaves the button disabled.
-                httpResponse = (HttpWebResponse)httpRequest.GetResponse();
-                stream = httpResponse.GetResponseStream();
-                response = new StreamReader(stream).ReadToEnd();
-                httpResponse.Close();
-                File.WriteAllText(targetPath, response);
-                DownloadLogTextBox.AppendText("Файл " + uid + ".xml успешно сохранён." + rn);
-                if (needAcceptDocument)
+                // A document that fails is reported, and the rest are still downloaded.
+                try
                 {
-                    // Receipt is confirmed only after the file has been written, so a document is
-                    // never confirmed without a saved copy.
-                    httpRequest = NetworkUtils.getAcceptDocumentRequest(uid, "0", "1", null);
+                    httpRequest = NetworkUtils.getDocumentRequest(uid);
                     httpResponse = (HttpWebResponse)httpRequest.GetResponse();
                     stream = httpResponse.GetResponseStream();
                     response = new StreamReader(stream).ReadToEnd();
                     httpResponse.Close();
-                    DownloadLogTextBox.AppendText("Файл " + uid + ".xml: " + response + rn);
+                    File.WriteAllText(targetPath, response);
+                    DownloadLogTextBox.AppendText("Файл " + uid + ".xml успешно сохранён." + rn);
+                    if (needAcceptDocument)
+                    {
+                        // Receipt is confirmed only after the file has been written, so a document is
+                        // never confirmed without a saved copy.
+                        httpRequest = NetworkUtils.getAcceptDocumentRequest(uid, "0", "1", null);
+                        httpResponse = (HttpWebResponse)httpRequest.GetResponse();
+                        stream = httpResponse.GetResponseStream();
+                        response = new StreamReader(stream).ReadToEnd();
+                        httpResponse.Close();
+                        DownloadLogTextBox.AppendText("Файл " + uid + ".xml: " + response + rn);
+                    }
+                }
+                catch (Exception exception)
+                {
+                    Logger.logMessage("Ошибка при загрузке документа " + uid + ": " + exception.Message);
+                    DownloadLogTextBox.AppendText("Файл " + uid + ".xml: ошибка при загрузке: " + exception.Message + rn);
                 }
             }
             DownloadLogTextBox.AppendText(rn + string.Format("{0:dd.MM.yyy HH:mm:ss}", DateTime.Now) + " Загрузка завершена." + rn + rn);

@@ -48,9 +48,21 @@ namespace EdiAgentRESTConnector.Tests
         }
 
         [Fact]
-        public void ReportsWrongCredentialsAndDownServer()
+        public void ReportsAFailedDocumentWrongCredentialsAndDownServer()
         {
             var provider = new Provider();
+            File.WriteAllText(Path.Combine(provider.Data, "outgoing", "u1.xml"), "<doc/>");
+            File.WriteAllText(Path.Combine(provider.Data, "outgoing", "u2.xml"), "<doc/>");
+            var dir = Ui.NewFolder();
+            // A folder where u1.xml is to be saved: that document fails, the other is still saved and confirmed.
+            Directory.CreateDirectory(Path.Combine(dir, "Inbox", "u1.xml"));
+            using (var form = Ui.OpenMainForm(dir))
+            {
+                Assert.Contains("Файл u1.xml: ошибка при загрузке", Download(form, true));
+                Assert.True(File.Exists(Path.Combine(dir, "Inbox", "u2.xml")));
+                Assert.Equal(new[] { "u2.xml" }, Directory.GetFiles(Path.Combine(provider.Data, "taken")).Select(Path.GetFileName));
+                Assert.True(Ui.Find<Button>(form, "ButtonStartDownload").Enabled);
+            }
             using (var form = Ui.OpenMainForm(Ui.NewFolder(), password: "wrong"))
             {
                 Assert.Contains("Ошибка авторизации.", Download(form, false));
