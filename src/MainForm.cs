@@ -60,9 +60,8 @@ namespace EdiAgentRESTConnector
             Properties.Settings.Default.SettingsFile = Path.Combine(Globals.AppDir, "AuthConfig.edi").Replace("file:\\", "");
             Properties.Settings.Default.ConfigXmlFile = Path.Combine(Globals.AppDir, "XMLConfig.xml").Replace("file:\\", "");
             Logger.initializeLogFile();
-            // Application.Exit only posts a quit, so the timer is still created and the settings
-            // are still shown after a failed load.
-            if (!updateProperties()) Application.Exit();
+            // Application.Exit only posts a quit, so the load stops here after a failed load.
+            if (!updateProperties()) { Application.Exit(); return; }
             initializeSendTimer();
             showSettings();
         }
