@@ -260,7 +260,7 @@ namespace EdiAgentRESTConnector
             }
         }
 
-        public void сheckServer()
+        public void checkServer()
         {
             var httpRequest = NetworkUtils.getServerCheckRequest();
             // The check posts an empty body. Only reaching the server and getting a 200 status
@@ -325,7 +325,7 @@ namespace EdiAgentRESTConnector
 
         private void timer1_Tick(object sender, EventArgs e)
         {
-            var thread = new Thread(сheckServer) { IsBackground = true };
+            var thread = new Thread(checkServer) { IsBackground = true };
             thread.Start();
         }
 

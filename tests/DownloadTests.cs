@@ -31,7 +31,7 @@ namespace EdiAgentRESTConnector.Tests
                 var dir = Ui.NewFolder();
                 using (var form = Ui.OpenMainForm(dir))
                 {
-                    form.сheckServer();
+                    form.checkServer();
                     var log = Download(form, false);
                     Assert.Contains("Количество: 3", log);
                     Assert.Contains("Файл ..\\x.xml: недопустимое имя файла, пропущен.", log);

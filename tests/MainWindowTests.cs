@@ -16,7 +16,7 @@ namespace EdiAgentRESTConnector.Tests
             using (var form = Ui.OpenMainForm(Ui.NewFolder()))
             {
                 var length = File.ReadAllText(log).Length;
-                form.сheckServer();
+                form.checkServer();
                 Assert.EndsWith("  Сервер доступен" + Environment.NewLine, File.ReadAllText(log).Substring(length));
             }
         }

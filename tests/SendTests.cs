@@ -12,7 +12,7 @@ namespace EdiAgentRESTConnector.Tests
     {
         private static string Send(MainForm form)
         {
-            form.сheckServer();
+            form.checkServer();
             Ui.Find<Button>(form, "Start").PerformClick();
             return WaitForEnd(form);
         }
@@ -112,7 +112,7 @@ namespace EdiAgentRESTConnector.Tests
             }
             using (var form = Ui.OpenMainForm(dir))
             {
-                form.сheckServer();
+                form.checkServer();
                 provider.Dispose();
                 Ui.Find<Button>(form, "Start").PerformClick();
                 Assert.Contains("Ошибка при отправке", WaitForEnd(form));
@@ -140,7 +140,7 @@ namespace EdiAgentRESTConnector.Tests
 
                 using (var form = Ui.OpenMainForm(Ui.NewFolder()))
                 {
-                    form.сheckServer();
+                    form.checkServer();
                     Assert.Equal(new[] { "Ошибка!" }, Ui.ClosingMessageBoxes(Ui.Find<Button>(form, "Start").PerformClick));
                     Assert.True(Ui.Find<Button>(form, "Start").Enabled);
                 }
