@@ -19,7 +19,7 @@ namespace EdiAgentRESTConnector
 
         private delegate void AddPbValueDelegate(int value);
 
-        private delegate void AddStatuseDelegate(bool status);
+        private delegate void AddStatusDelegate(bool status);
 
         private System.Windows.Forms.Timer sendTimer;
 
@@ -130,8 +130,6 @@ namespace EdiAgentRESTConnector
             MainTextBox.AppendText("Читаем конфиг файл" + rn);            
             MainTextBox.AppendText(rn);
             
-            string ln = rn + "---------------------------------------------------------" + rn;
-
             var xmlDoc = new XmlDocument();
             xmlDoc.XmlResolver = null;
             xmlDoc.Load(Properties.Settings.Default.ConfigXmlFile);
@@ -346,12 +344,12 @@ namespace EdiAgentRESTConnector
             try
             {
                 String doc = File.ReadAllText(filename, EncodingHelper.getEncoding());
-                byte[] data_ = EncodingHelper.getEncodedBytes(doc);
-                var httpRequest = NetworkUtils.getDocumentsRequest(data_.Length);
+                byte[] documentBytes = EncodingHelper.getEncodedBytes(doc);
+                var httpRequest = NetworkUtils.getDocumentsRequest(documentBytes.Length);
 
-                var stReqest = httpRequest.GetRequestStream();
-                stReqest.Write(data_, 0, data_.Length);
-                stReqest.Close();
+                var requestStream = httpRequest.GetRequestStream();
+                requestStream.Write(documentBytes, 0, documentBytes.Length);
+                requestStream.Close();
                 HttpWebResponse httpResponse = (HttpWebResponse)httpRequest.GetResponse();
                 if (httpResponse.StatusCode == HttpStatusCode.OK)
                 {
@@ -390,7 +388,7 @@ namespace EdiAgentRESTConnector
                         if (backupIsPossible && file.Exists)
                         {
                             Logger.logMessage("Файл с таим именем уже есть в бекапе: " + Path.GetFileName(filename));
-                            var fullFileBackpackageDir = Properties.Settings.Default.BackupDir + "\\";
+                            var backupFilePath = Properties.Settings.Default.BackupDir + "\\";
                             //если в бекапе уже есть файл с таким именем
                             var fileExtension = Path.GetExtension(filename);
                             var fileName = Path.GetFileNameWithoutExtension(filename);
@@ -398,9 +396,9 @@ namespace EdiAgentRESTConnector
                             // "a.xml" becomes "a_20240101120000123.xml". Two workers renaming the
                             // same name within the same millisecond would still collide.
                             fileName = fileName + "_" + DateTime.Now.ToString("yyyyMMddHHmmssfff");
-                            fullFileBackpackageDir += fileName + fileExtension;
-                            Logger.logMessage("Новое имя файла для бекапа: " + Path.GetFileName(fullFileBackpackageDir)); 
-                            File.Move(filename, fullFileBackpackageDir);
+                            backupFilePath += fileName + fileExtension;
+                            Logger.logMessage("Новое имя файла для бекапа: " + Path.GetFileName(backupFilePath)); 
+                            File.Move(filename, backupFilePath);
                         }
                     }
                 }
@@ -421,19 +419,14 @@ namespace EdiAgentRESTConnector
             Logger.logMessage("Отправка завершилась: " + filename + " ...    " + response);
 
             //Блокировка кнопки
-            var lockButton = false;
             // Completion is detected by counting finished threads up to docsCount, the number of
             // threads that Start_Click started.
             if (Interlocked.Increment(ref threadsCounter) == docsCount)
             {
-                lockButton = true;
-            }
-            if (lockButton)
-            {
                 _AddMessage2 = addMainText;
                 Invoke(_AddMessage2, new object[] { "Конец выгрузки: " + DateTime.Now + rn + rn });
                 Logger.logMessage("Конец выгрузки: " + DateTime.Now);
-                AddStatuseDelegate addbuttonstatus = changeButtonStatus;
+                AddStatusDelegate addbuttonstatus = changeButtonStatus;
                 Invoke(addbuttonstatus, new object[] { true });
             }
         }
