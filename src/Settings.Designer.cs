@@ -68,7 +68,7 @@ namespace EdiAgentRESTConnector
             this.SaveSettings.TabIndex = 7;
             this.SaveSettings.Text = "Сохранить настройки";
             this.SaveSettings.UseVisualStyleBackColor = true;
-            this.SaveSettings.Click += new System.EventHandler(this.button1_Click);
+            this.SaveSettings.Click += new System.EventHandler(this.SaveSettings_Click);
             // 
             // LabelGLN
             // 
@@ -350,7 +350,7 @@ namespace EdiAgentRESTConnector
             this.MinimumSize = new System.Drawing.Size(400, 505);
             this.Name = "Settings";
             this.Text = "Настройки";
-            this.Load += new System.EventHandler(this.Form2_Load);
+            this.Load += new System.EventHandler(this.Settings_Load);
             this.ResumeLayout(false);
             this.PerformLayout();
 
