@@ -38,7 +38,7 @@ namespace EdiAgentRESTConnector
         /// </summary>
         public static byte[] getEncodedBytes(string documentString)
         {
-            switch (Convert.ToInt32(Properties.Settings.Default.UsingEncoding))
+            switch (Properties.Settings.Default.UsingEncoding)
             {
                 case (int)Encodings.UTF8:
                     return getUtf8Bytes(documentString);
@@ -54,7 +54,7 @@ namespace EdiAgentRESTConnector
         /// </summary>
         public static Encoding getEncoding()
         {
-            switch (Convert.ToInt32(Properties.Settings.Default.UsingEncoding))
+            switch (Properties.Settings.Default.UsingEncoding)
             {
                 case (int)Encodings.UTF8:
                     return System.Text.Encoding.UTF8;
