@@ -83,17 +83,17 @@ namespace EdiAgentRESTConnector
                 // AuthConfig.edi is read by line position: GLN, user, password, NoAnswer, files
                 // dir, backup dir, timer minutes, timer flag, encoding number, download dir. Fewer
                 // than ten lines, or a non-integer encoding, makes the whole load fail.
-                var docTypeArr = File.ReadAllLines(Properties.Settings.Default.SettingsFile, Encoding.UTF8);
-                Properties.Settings.Default.Gln = docTypeArr[0];
-                Properties.Settings.Default.Uname = docTypeArr[1];
-                Properties.Settings.Default.Passwd = docTypeArr[2];
-                Properties.Settings.Default.NoAnswer = docTypeArr[3];
-                Properties.Settings.Default.FilesDir = docTypeArr[4];
-                Properties.Settings.Default.BackupDir = docTypeArr[5];
-                Properties.Settings.Default.TimerPeriod = docTypeArr[6];
-                Properties.Settings.Default.UseTimerForSend = docTypeArr[7];
-                Properties.Settings.Default.UsingEncoding = int.Parse(docTypeArr[8]);
-                Properties.Settings.Default.DownloadDir = docTypeArr[9];
+                var parametersLines = File.ReadAllLines(Properties.Settings.Default.SettingsFile, Encoding.UTF8);
+                Properties.Settings.Default.Gln = parametersLines[0];
+                Properties.Settings.Default.Uname = parametersLines[1];
+                Properties.Settings.Default.Passwd = parametersLines[2];
+                Properties.Settings.Default.NoAnswer = parametersLines[3];
+                Properties.Settings.Default.FilesDir = parametersLines[4];
+                Properties.Settings.Default.BackupDir = parametersLines[5];
+                Properties.Settings.Default.TimerPeriod = parametersLines[6];
+                Properties.Settings.Default.UseTimerForSend = parametersLines[7];
+                Properties.Settings.Default.UsingEncoding = int.Parse(parametersLines[8]);
+                Properties.Settings.Default.DownloadDir = parametersLines[9];
                 Properties.Settings.Default.Save();
                 return true;
             }
